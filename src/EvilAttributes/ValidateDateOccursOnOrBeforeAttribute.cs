@@ -1,0 +1,18 @@
+namespace EvilAttributes
+{
+    /// <summary>
+    /// Passes when the date occurs on or before the date in the named member.
+    /// </summary>
+    public class ValidateDateOccursOnOrBeforeAttribute : EvilComparisonAttribute
+    {
+        /// <summary>
+        /// Creates the rule.
+        /// </summary>
+        /// <param name="otherMemberName">The declared name of the member to compare with.</param>
+        /// <param name="message">The message that goes into ValidationErrors when the rule fails.</param>
+        public ValidateDateOccursOnOrBeforeAttribute(string otherMemberName, string message)
+            : base(otherMemberName, -1, true, message)
+        {
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace EvilAttributes
+{
+    /// <summary>
+    /// Passes when the value is less than or equal to the value of the named member.
+    /// </summary>
+    public class ValidateLessThanOrEqualToAttribute : EvilComparisonAttribute
+    {
+        /// <summary>
+        /// Creates the rule.
+        /// </summary>
+        /// <param name="otherMemberName">The declared name of the member to compare with.</param>
+        /// <param name="message">The message that goes into ValidationErrors when the rule fails.</param>
+        public ValidateLessThanOrEqualToAttribute(string otherMemberName, string message)
+            : base(otherMemberName, -1, true, message)
+        {
+        }
+    }
+}

@@ -1,0 +1,31 @@
+namespace EvilAttributes
+{
+    /// <summary>
+    /// Requires a value, neither null nor an empty string, when the named member holds one.
+    /// </summary>
+    public class ValidateRequiredIfNotNullOrEmptyAttribute : EvilValidationAttribute
+    {
+        private string _otherMemberName;
+
+        /// <summary>
+        /// Creates the rule.
+        /// </summary>
+        /// <param name="otherMemberName">The declared name of the member whose value makes this one required.</param>
+        /// <param name="message">The message that goes into ValidationErrors when the rule fails.</param>
+        public ValidateRequiredIfNotNullOrEmptyAttribute(string otherMemberName, string message)
+            : base(message)
+        {
+            _otherMemberName = otherMemberName;
+        }
+
+        /// <summary>
+        /// Returns whether the other member is null or empty, or the value is not.
+        /// </summary>
+        /// <param name="value">The value of the member that the rule is put on.</param>
+        /// <param name="entity">The entity that holds both members.</param>
+        public override bool IsValid(object value, object entity)
+        {
+            return IsNullOrEmpty(GetMemberValue(entity, _otherMemberName)) || !IsNullOrEmpty(value);
+        }
+    }
+}
