@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 
 namespace EvilAttributes.Tests
@@ -57,6 +58,47 @@ namespace EvilAttributes.Tests
         }
 
         /// <summary>
+        /// The rules of an overridden property and of a private property that a base class declares
+        /// are checked on a derived entity.
+        /// </summary>
+        [TestMethod]
+        public void EvilValidator_RulesOfBaseClassMembersTest()
+        {
+            var entity = new TestEntityDerived();
+
+            Assert.IsFalse(entity.IsValid(), "Entity passed validation.");
+            Assert.IsTrue(entity.ValidationErrors.Contains("Name is required."), "The overridden property's rule was not checked.");
+            Assert.IsTrue(entity.ValidationErrors.Contains("Code is required."), "The base class's private property was not checked.");
+        }
+
+        /// <summary>
+        /// The count rules count a collection that is not a non-generic ICollection.
+        /// </summary>
+        [TestMethod]
+        public void ValidateCountAttributes_HashSetTest()
+        {
+            var entity = new TestEntityWithHashSet();
+            entity.Tags = new HashSet<string> { "a", "b", "c" };
+
+            Assert.IsFalse(entity.IsValid(), "Entity passed validation.");
+            Assert.AreEqual(1, entity.ValidationErrors.Count, "ValidationErrors did not hold one message.");
+            Assert.AreEqual("Tags has a max count of 2.", entity.ValidationErrors[0], "ValidationErrors held another message.");
+        }
+
+        /// <summary>
+        /// An empty nullable date has nothing to compare, and passes.
+        /// </summary>
+        [TestMethod]
+        public void ValidateDateOccursAfterAttribute_EmptyNullableTest()
+        {
+            var entity = new TestEntityWithNullableDate();
+            entity.Ordered = DateTime.Today;
+            entity.Shipped = null;
+
+            Assert.IsTrue(entity.IsValid(), "Entity failed validation.");
+        }
+
+        /// <summary>
         /// Represents a business entity class for use in testing.
         /// </summary>
         private class TestEntity : EvilBaseEntity
@@ -77,6 +119,47 @@ namespace EvilAttributes.Tests
                 get { return _quantity; }
                 set { _quantity = value; }
             }
+        }
+
+        /// <summary>
+        /// Declares a rule on a virtual property and on a private property.
+        /// </summary>
+        private class TestEntityBase : EvilBaseEntity
+        {
+            [ValidateRequired("Code is required.")]
+            private string Code { get; set; }
+
+            [ValidateRequired("Name is required.")]
+            public virtual string Name { get; set; }
+        }
+
+        /// <summary>
+        /// Overrides the property without repeating its rule.
+        /// </summary>
+        private class TestEntityDerived : TestEntityBase
+        {
+            public override string Name { get; set; }
+        }
+
+        /// <summary>
+        /// Holds a collection that only the generic collection interfaces describe.
+        /// </summary>
+        private class TestEntityWithHashSet : EvilBaseEntity
+        {
+            [ValidateMinCount(1, "Tags has a min count of 1.")]
+            [ValidateMaxCount(2, "Tags has a max count of 2.")]
+            public HashSet<string> Tags;
+        }
+
+        /// <summary>
+        /// Holds a date that may be left empty.
+        /// </summary>
+        private class TestEntityWithNullableDate : EvilBaseEntity
+        {
+            public DateTime Ordered;
+
+            [ValidateDateOccursAfter("Ordered", "Shipped must be after Ordered.")]
+            public DateTime? Shipped;
         }
 
         /// <summary>

@@ -28,12 +28,18 @@ namespace EvilAttributes
         }
 
         /// <summary>
-        /// Returns whether the value compares with the other member's value as the rule requires.
+        /// Returns whether the value compares with the other member's value as the rule requires; a
+        /// null value, such as an empty nullable, passes.
         /// </summary>
-        /// <param name="value">The value of the member that the rule is put on; an IComparable.</param>
+        /// <param name="value">The value of the member that the rule is put on; an IComparable, or null.</param>
         /// <param name="entity">The entity that holds both members.</param>
         public override bool IsValid(object value, object entity)
         {
+            if (value == null)
+            {
+                return true;
+            }
+
             int sign = Math.Sign(((IComparable)value).CompareTo(GetMemberValue(entity, _otherMemberName)));
             return sign == _expectedSign || (_allowEqual && sign == 0);
         }

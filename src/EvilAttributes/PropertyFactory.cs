@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -13,7 +14,7 @@ namespace EvilAttributes
 
         /// <summary>
         /// Returns every property and every field of the entity's type, public or not, instance or
-        /// static.
+        /// static, and the private ones that its base classes declare.
         /// </summary>
         /// <param name="entity">The entity whose members are returned.</param>
         public static IList<ISmartMemberInfo> GetProperties(object entity)
@@ -27,6 +28,26 @@ namespace EvilAttributes
             foreach (FieldInfo fieldInfo in entity.GetType().GetFields(AllMembers))
             {
                 memberInfos.Add(new SmartFieldInfo(fieldInfo));
+            }
+
+            // Reflection on the entity's type leaves out the private members of its base classes.
+            for (Type baseType = entity.GetType().BaseType; baseType != null; baseType = baseType.BaseType)
+            {
+                foreach (PropertyInfo propertyInfo in baseType.GetProperties(AllMembers | BindingFlags.DeclaredOnly))
+                {
+                    if (Array.TrueForAll(propertyInfo.GetAccessors(true), accessor => accessor.IsPrivate))
+                    {
+                        memberInfos.Add(new SmartPropertyInfo(propertyInfo));
+                    }
+                }
+
+                foreach (FieldInfo fieldInfo in baseType.GetFields(AllMembers | BindingFlags.DeclaredOnly))
+                {
+                    if (fieldInfo.IsPrivate)
+                    {
+                        memberInfos.Add(new SmartFieldInfo(fieldInfo));
+                    }
+                }
             }
 
             return memberInfos;

@@ -52,7 +52,7 @@ namespace EvilAttributes
         /// <param name="inherit">Whether to look up the property's inheritance chain.</param>
         public object[] GetCustomAttributes(Type attributeType, bool inherit)
         {
-            return _propertyInfo.GetCustomAttributes(attributeType, inherit);
+            return Attribute.GetCustomAttributes(_propertyInfo, attributeType, inherit);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Linq;
 
 namespace EvilAttributes
 {
@@ -27,8 +28,8 @@ namespace EvilAttributes
         /// <param name="entity">The entity that holds the member.</param>
         public override bool IsValid(object value, object entity)
         {
-            ICollection collection = value as ICollection;
-            return collection != null && collection.Count >= _minCount;
+            IEnumerable collection = value as IEnumerable;
+            return collection != null && collection.Cast<object>().Count() >= _minCount;
         }
     }
 }
